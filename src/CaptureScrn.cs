@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class CaptureScrn : MonoBehaviour 
+{
+	private static CaptureScrn instance;
+	private GameObject BtnHome;
+    public static CaptureScrn Instance
+	{
+		get
+		{
+			if(instance == null)
+			{
+				instance = new CaptureScrn();
+
+			}	
+			return instance;
+
+		}
+	}
+
+	// Use this for initialization
+	void Start () 
+	{
+		BtnHome = GameObject.Find ("buttons");
+	}
+
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+	public void CaptureButtonUp()
+	{
+        CaptureScreen();
+	}
+	public void disableButtons()
+	{
+		BtnHome.SetActive (false);
+	}
+	public void enableButtons()
+	{
+		Debug.Log ("btn visible");
+		BtnHome.SetActive (true);
+	}
+	public void CaptureScreen() 
+	{
+        Debug.Log("hello");
+        disableButtons();
+        string path = "screenshot.png";
+        Debug.Log ("Inside the capture screen");
+
+        Application.CaptureScreenshot ( path );
+        Debug.Log ("Application Data-->" + Application.persistentDataPath);
+    }
+	public void screenShotCapture()
+	{
+		
+	}
+}
