@@ -47,6 +47,7 @@ public class WaterFilling_Scene : MonoBehaviour {
 		}
 		
 		StartCoroutine (blinkss());
+		StartCoroutine (particles());
 		// The delays of 0.3, 0.7 and 1.1 s stagger the slide-in. Btn3 finishes last, at 1.1 + 1 =
 		// 2.1 s, so its oncomplete is what enables b1.
 		iTween.MoveTo(Btn1,iTween.Hash("x",-3.988224f,"y",0.8f,"time",1f,"easetype",iTween.EaseType.easeInOutSine,"delay",0.3f));
@@ -162,7 +163,7 @@ public class WaterFilling_Scene : MonoBehaviour {
 	{
 		GameObject.Find("Showerparticles").particleSystem.Stop();
 		iTween.Stop (GameObject.Find ("Water"));
-		iTween.Stop (GameObject.Find ("Water1"));
+		iTween.Stop (GameObject.Find ("Water3"));
 		
 		
 		GameObject.Find("showersound").audio.Stop();

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ScaleBtnEffect12 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		iTween.ScaleTo(gameObject,iTween.Hash("x",1.1f,"y",1.1f,"time",0.5f,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.pingPong));
+	}
+	
+}
