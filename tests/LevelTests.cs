@@ -74,6 +74,7 @@ public class LevelTests : Play
 		Assert.False(On("b1"));
 		Run("wait 3");
 		Assert.True(On("b1"));
+		Assert.Contains("btnparticles2 particles play", log.ToString());
 		Run("click b1", "wait 5");
 		Assert.False(On("b2"));
 		Assert.False(On("b3"));
