@@ -141,11 +141,7 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
 		public T[] GetComponents<T>() where T : Component { return components.OfType<T>().ToArray(); }
 
-		public void SendMessage(string methodName)
-		{
-			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
-				if (script != null) Engine.Send(script, methodName);
-		}
+		public void SendMessage(string methodName) { Engine.Broadcast(this, methodName); }
 
 		public static GameObject Find(string name)
 		{
@@ -438,7 +434,7 @@ namespace UnityEngine
 			Wait(timer, wait == null ? 0 : wait.seconds);
 		}
 
-		static void Broadcast(GameObject go, string method, params object[] args)
+		internal static void Broadcast(GameObject go, string method, params object[] args)
 		{
 			foreach (MonoBehaviour script in go.components.OfType<MonoBehaviour>().ToList())
 				if (script != null) Send(script, method, args);

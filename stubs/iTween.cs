@@ -19,6 +19,7 @@ public class iTween : MonoBehaviour
 	bool running;
 	Vector3 from, to;
 	Vector3[] path;
+	float pathLength;
 
 	/// <summary>
 	/// Keys match without regard to case, as "easetype" and "easeType" both appear.
@@ -89,7 +90,8 @@ public class iTween : MonoBehaviour
 		if (args["scale"] is Vector3) to = (Vector3)args["scale"];
 		to = new Vector3(Number("x", args, to.x), Number("y", args, to.y), Number("z", args, to.z));
 		path = args["path"] as Vector3[];
-		float distance = path == null ? (to - from).magnitude : Enumerable.Range(1, path.Length - 1).Sum(i => (path[i] - path[i - 1]).magnitude);
+		if (path != null) pathLength = Enumerable.Range(1, path.Length - 1).Sum(i => (path[i] - path[i - 1]).magnitude);
+		float distance = path == null ? (to - from).magnitude : pathLength;
 		duration = args.ContainsKey("speed") ? distance / Number("speed", args, 1) : Number("time", args, 1);
 	}
 
@@ -109,7 +111,7 @@ public class iTween : MonoBehaviour
 	/// </summary>
 	Vector3 OnPath(float f)
 	{
-		float left = Math.Max(0, Math.Min(1, f)) * Enumerable.Range(1, path.Length - 1).Sum(i => (path[i] - path[i - 1]).magnitude);
+		float left = Math.Max(0, Math.Min(1, f)) * pathLength;
 		for (int i = 1; i < path.Length; i++)
 		{
 			float length = (path[i] - path[i - 1]).magnitude;
