@@ -88,15 +88,15 @@ public static class Levels
 	}
 
 	/// <summary>
-	/// The tool panels Btn1.. sliding in from the left, with their buttons b1.. off until their step.
+	/// The tool panels Btn1.. sliding in from the left, with their buttons b1.. riding on them, off until their step.
 	/// </summary>
 	static void Tools(GameObject scene, int count)
 	{
 		float[] rows = { 0.8f, -0.67f, -2.18f };
 		for (int i = 1; i <= count; i++)
 		{
-			Sprite("Btn" + i, -9.99f, rows[(i - 1) % 3]);
-			Button("b" + i, -9.99f, rows[(i - 1) % 3], scene, i == 6 ? "b3Action" : "b" + i + "Action", false);
+			Transform panel = Sprite("Btn" + i, -9.99f, rows[(i - 1) % 3]).transform;
+			Button("b" + i, -9.99f, rows[(i - 1) % 3], scene, i == 6 ? "b3Action" : "b" + i + "Action", false).transform.parent = panel;
 		}
 		Particles("btnparticles");
 		Particles("btnparticles1");

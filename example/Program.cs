@@ -39,6 +39,7 @@ public static class Host
 			else if (words[0] == "wait") Frames(Number(words[1]) * Engine.FramesPerSecond);
 			else if (words[0] != "click" && words[0] != "drag" && words[0] != "show") Engine.Print("unknown command: " + words[0]);
 			else if (target == null) Engine.Print("no " + words[1] + " here");
+			else if (words[0] != "show" && OffScreen(target.transform.position)) Engine.Print(words[1] + " is off screen");
 			else if (words[0] == "click") { Engine.Press(target); Engine.Step(); Engine.Release(); Engine.Step(); }
 			else if (words[0] == "drag") Drag(target, new Vector3(Number(words[2]), Number(words[3])), words.Length > 4 ? Number(words[4]) : 0);
 			else Show(target);
@@ -47,6 +48,14 @@ public static class Host
 		{
 			Engine.Print("can't read: " + line);
 		}
+	}
+
+	/// <summary>
+	/// The camera shows the world from x -6 to 6 and y -4 to 4; the pointer reaches nothing else.
+	/// </summary>
+	static bool OffScreen(Vector3 position)
+	{
+		return Math.Abs(position.x) > 6 || Math.Abs(position.y) > 4;
 	}
 
 	static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }

@@ -50,6 +50,7 @@ public class CaptureScrn : MonoBehaviour
         Debug.Log ("Inside the capture screen");
 
         Application.CaptureScreenshot ( path );
+        Invoke ("enableButtons", 0.5f);
         Debug.Log ("Application Data-->" + Application.persistentDataPath);
     }
 	public void screenShotCapture()

@@ -168,11 +168,21 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Positions are world positions: the parent only carries whether a child is active.
+	/// Positions are world positions: a child moves with its parent and is active only while it is.
 	/// </summary>
 	public class Transform : Component
 	{
-		public Vector3 position;
+		Vector3 place;
+		public Vector3 position
+		{
+			get { return place; }
+			set
+			{
+				Vector3 shift = value - place;
+				place = value;
+				foreach (GameObject child in Engine.objects.Where(o => ReferenceEquals(o.transform.parent, this))) child.transform.position += shift;
+			}
+		}
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Vector3 eulerAngles;
 		public Transform parent;

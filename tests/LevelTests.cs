@@ -45,7 +45,7 @@ public class LevelTests : Play
 		Assert.Equal(0, Position("Pool1").x, 2);
 		Assert.True(On("Next"));
 		Assert.False(On("Back"));
-		Run("click Pool2", "wait 0.6");
+		Run("click Next", "wait 2.5", "click Pool2", "wait 0.6");
 		Assert.Equal(9, Application.loadedLevel);
 		Assert.Equal(2, GameManager.Instance.i_selectedChar);
 		Run("load 4", "click Back_button", "wait 0.1");
@@ -58,7 +58,9 @@ public class LevelTests : Play
 	[InlineData(3, 4)]
 	public void LoadingAsksForAnAdFillsTheBarThenOpensThePoolsLevel(int pool, int level)
 	{
-		Run("load 4", "click Pool" + pool, "wait 0.6", "wait 11.4");
+		Run("load 4", "wait 2");
+		for (int i = 1; i < pool; i++) Run("click Next", "wait 2.5");
+		Run("click Pool" + pool, "wait 0.6", "wait 11.4");
 		Assert.Equal(9, Application.loadedLevel);
 		Assert.Equal(1, Scale("bar").x, 2);
 		Run("wait 0.6");
@@ -95,7 +97,7 @@ public class LevelTests : Play
 		Run("click b3");
 		Assert.Equal(1.3f, Scale("Flowers").x, 3);
 		Assert.Equal(0, Scale("Flowers13").x);
-		Run("click next_Button", "wait 0.1");
+		Run("wait 1.2", "click next_Button", "wait 0.1");
 		Assert.Equal(10, Application.loadedLevel);
 	}
 
@@ -115,7 +117,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void CaptureHidesTheButtonsAndSavesAScreenshot()
+	public void CaptureHidesTheButtonsForTheScreenshotThenShowsThemAgain()
 	{
 		File.Delete("screenshot.png");
 		Run("load 10", "wait 4");
@@ -125,6 +127,10 @@ public class LevelTests : Play
 		Assert.Null(Find("home_button"));
 		Assert.True(File.Exists("screenshot.png"));
 		File.Delete("screenshot.png");
+		Run("wait 2");
+		Assert.True(buttons.activeSelf);
+		Run("click home_button", "wait 0.1");
+		Assert.Equal(0, Application.loadedLevel);
 	}
 
 	[Fact]
