@@ -95,8 +95,9 @@ public static class Levels
 		float[] rows = { 0.8f, -0.67f, -2.18f };
 		for (int i = 1; i <= count; i++)
 		{
-			Transform panel = Sprite("Btn" + i, -9.99f, rows[(i - 1) % 3]).transform;
-			Button("b" + i, -9.99f, rows[(i - 1) % 3], scene, i == 6 ? "b3Action" : "b" + i + "Action", false).transform.parent = panel;
+			float y = rows[(i - 1) % 3];
+			Transform panel = Sprite("Btn" + i, -9.99f, y).transform;
+			Button("b" + i, -9.99f, y, scene, i == 6 ? "b3Action" : "b" + i + "Action", false).transform.parent = panel;
 		}
 		Particles("btnparticles");
 		Particles("btnparticles1");

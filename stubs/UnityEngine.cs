@@ -76,7 +76,7 @@ namespace UnityEngine
 			}
 			foreach (Component component in go.components) component.destroyed = true;
 			Engine.objects.Remove(go);
-			foreach (GameObject child in Engine.objects.Where(o => ReferenceEquals(o.transform.parent, go.transform)).ToList()) Destroy(child);
+			foreach (GameObject child in go.transform.children.ToList()) Destroy(child);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
@@ -180,9 +180,10 @@ namespace UnityEngine
 			{
 				Vector3 shift = value - place;
 				place = value;
-				foreach (GameObject child in Engine.objects.Where(o => ReferenceEquals(o.transform.parent, this))) child.transform.position += shift;
+				foreach (GameObject child in children) child.transform.position += shift;
 			}
 		}
+		internal IEnumerable<GameObject> children { get { return Engine.objects.Where(o => ReferenceEquals(o.transform.parent, this)); } }
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Vector3 eulerAngles;
 		public Transform parent;
