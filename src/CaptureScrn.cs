@@ -10,7 +10,7 @@ public class CaptureScrn : MonoBehaviour
 		{
 			if(instance == null)
 			{
-				instance = new CaptureScrn();
+				instance = (CaptureScrn)FindObjectOfType(typeof(CaptureScrn));
 
 			}	
 			return instance;

@@ -772,8 +772,8 @@ public class DDrag : MonoBehaviour {
 									GameObject.Find ("rubSound").audio.Play ();
 								}
                             
-								// In scenes 8 and 11 this area fades Mud12, while the completion
-								// branch clears Mud.
+								// In scenes 8 and 11 this area fades Mud12, and the completion
+								// branch clears it.
 								if (GameObject.Find ("Mud12").transform.GetComponent <tk2dSprite>().color.a > 0.1f) {
 									Debug.Log ("if");
 									GameObject.Find ("Mud12").transform.GetComponent <tk2dSprite>().color = new Color (1f, 1f, 1f, GameObject.Find ("Mud12").transform.GetComponent <tk2dSprite>().color.a - 0.005f);
@@ -785,7 +785,7 @@ public class DDrag : MonoBehaviour {
 									
 									GameObject.Find ("rubSound").audio.Stop();
 									GameManager.Instance.Test3 = false ;
-									GameObject.Find ("Mud").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
+									GameObject.Find ("Mud12").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
                                 
 									GameObject.Destroy (GameObject.Find ("Arrow1").AddComponent<DownArrowEffect>());
 									GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
@@ -939,7 +939,7 @@ public class DDrag : MonoBehaviour {
 									
 									GameObject.Find ("rubSound").audio.Stop();
 									GameManager.Instance.Test3 = false ;
-									GameObject.Find ("Mud").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
+									GameObject.Find ("Mud12").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
                                 
 									GameObject.Destroy (GameObject.Find ("Arrow1").AddComponent<DownArrowEffect>());
 									GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
@@ -1038,7 +1038,7 @@ public class DDrag : MonoBehaviour {
 				iTween.Stop (GameObject.FindGameObjectWithTag ("Garbage"));
 				GameObject.Find ("Garbage").transform.localScale = new Vector3 (1f, 1f, 1f);
 				GameObject.Destroy (GameObject.Find ("Arrow").GetComponent<DownArrowEffect> ());
-				GameObject.Find ("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
+				GameObject.Find ("Arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 
 				GameObject.FindGameObjectWithTag ("Garbage").AddComponent<ScaleBtnEffect12> ();
 
@@ -1189,7 +1189,7 @@ public class DDrag : MonoBehaviour {
 				iTween.Stop (GameObject.FindGameObjectWithTag ("Garbage"));
 				GameObject.Find ("Garbage").transform.localScale = new Vector3 (1f, 1f, 1f);
 				GameObject.Destroy (GameObject.Find ("Arrow").GetComponent<DownArrowEffect> ());
-				GameObject.Find ("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
+				GameObject.Find ("Arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				GameObject.FindGameObjectWithTag ("Garbage").AddComponent<ScaleBtnEffect12> ();
 				
 			}
@@ -1329,7 +1329,7 @@ public class DDrag : MonoBehaviour {
 				iTween.Stop (GameObject.FindGameObjectWithTag ("Garbage"));
 				GameObject.Find ("Garbage").transform.localScale = new Vector3 (1f, 1f, 1f);
 				GameObject.Destroy (GameObject.Find ("Arrow").GetComponent<DownArrowEffect> ());
-				GameObject.Find ("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
+				GameObject.Find ("Arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				
 				GameObject.FindGameObjectWithTag ("Garbage").AddComponent<ScaleBtnEffect12> ();
 				
@@ -1473,7 +1473,7 @@ public class DDrag : MonoBehaviour {
 				iTween.Stop (GameObject.FindGameObjectWithTag ("Garbage"));
 				GameObject.Find ("Garbage").transform.localScale = new Vector3 (1f, 1f, 1f);
 				GameObject.Destroy (GameObject.Find ("Arrow").GetComponent<DownArrowEffect> ());
-				GameObject.Find ("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
+				GameObject.Find ("Arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 
 				GameObject.FindGameObjectWithTag ("Garbage").AddComponent<ScaleBtnEffect12> ();
 				

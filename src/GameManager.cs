@@ -1,6 +1,4 @@
-using UnityEngine;
-
-public class GameManager : MonoBehaviour
+public class GameManager
 {
 	private static GameManager instance;
 	public static GameManager Instance

@@ -84,6 +84,7 @@ public class Selection_Scene : MonoBehaviour
 		Showerparticles.particleSystem.Play();
 		ShowerSound.audio.Play();
 		Back.GetComponent<tk2dButton>().enabled = true;
+		Next.GetComponent<tk2dButton>().enabled = true;
 	}
 	void playparticles()
 	{

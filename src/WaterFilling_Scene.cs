@@ -164,6 +164,8 @@ public class WaterFilling_Scene : MonoBehaviour {
 		GameObject.Find("Showerparticles").particleSystem.Stop();
 		iTween.Stop (GameObject.Find ("Water"));
 		iTween.Stop (GameObject.Find ("Water3"));
+		iTween.Stop (GameObject.Find ("waterp1"));
+		iTween.Stop (GameObject.Find ("waterp"));
 		
 		
 		GameObject.Find("showersound").audio.Stop();

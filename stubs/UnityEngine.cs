@@ -89,6 +89,10 @@ namespace UnityEngine
 		{
 			return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToArray();
 		}
+		public static Object FindObjectOfType(Type type)
+		{
+			return FindObjectsOfType<Component>().FirstOrDefault(type.IsInstanceOfType);
+		}
 
 		public static bool operator ==(Object a, Object b)
 		{

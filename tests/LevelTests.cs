@@ -41,7 +41,9 @@ public class LevelTests : Play
 		Assert.False(On("Next"));
 		Assert.True(On("Back"));
 		Assert.Contains("ShowerSound sound plays", log.ToString());
-		Run("click Back", "wait 2.5", "click Back", "wait 2.5");
+		Run("click Back", "wait 2.5");
+		Assert.True(On("Next"));
+		Run("click Back", "wait 2.5");
 		Assert.Equal(0, Position("Pool1").x, 2);
 		Assert.True(On("Next"));
 		Assert.False(On("Back"));
@@ -102,6 +104,13 @@ public class LevelTests : Play
 	}
 
 	[Fact]
+	public void WaterStopsGrowingWhenTheShowerStops()
+	{
+		Run("load 4", "wait 2", "click Next", "wait 2.5", "click Pool2", "wait 15.6", "click b1", "wait 9");
+		Assert.Equal(0.75f, Scale("waterp1").x, 2);
+	}
+
+	[Fact]
 	public void EndScreenLandsItsDishesAndButtonsWhichGoHome()
 	{
 		Run("load 5", "wait 4");
@@ -129,7 +138,10 @@ public class LevelTests : Play
 		File.Delete("screenshot.png");
 		Run("wait 2");
 		Assert.True(buttons.activeSelf);
-		Run("click home_button", "wait 0.1");
+		CaptureScrn.Instance.CaptureButtonUp();
+		Assert.False(buttons.activeSelf);
+		File.Delete("screenshot.png");
+		Run("wait 2", "click home_button", "wait 0.1");
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
