@@ -354,7 +354,7 @@ namespace UnityEngine
 		{
 			frame++;
 			if (pressed != null && pressed.activeInHierarchy) Broadcast(pressed, "OnMouseDrag");
-			List<MonoBehaviour> scripts = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+			List<MonoBehaviour> scripts = Object.FindObjectsOfType<MonoBehaviour>().ToList();
 			foreach (MonoBehaviour script in scripts)
 				if (!script.started && script.enabled && script != null)
 				{
@@ -392,7 +392,7 @@ namespace UnityEngine
 		/// </summary>
 		static void Triggers()
 		{
-			List<BoxCollider2D> boxes = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider2D>()).Where(b => b.enabled).ToList();
+			List<BoxCollider2D> boxes = Object.FindObjectsOfType<BoxCollider2D>().Where(b => b.enabled).ToList();
 			var now = new HashSet<(BoxCollider2D, BoxCollider2D)>();
 			var entered = new List<(BoxCollider2D, BoxCollider2D)>();
 			for (int i = 0; i < boxes.Count; i++)
