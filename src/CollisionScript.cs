@@ -17,7 +17,7 @@ public class CollisionScript : MonoBehaviour
 		GameManager.Instance.check9 = false;
 		GameManager.Instance.check10 = false;
 		GameManager.Instance.check11 = false;
-		GameManager.Instance.check5 = false;
+		GameManager.Instance.mudCleared = false;
 		GameManager.Instance.check6 = false;
 		GameManager.Instance.check7 = false;
 		GameManager.Instance.check12 = false;

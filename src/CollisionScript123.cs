@@ -8,9 +8,9 @@ public class CollisionScript123 : MonoBehaviour
 	void Start()
 	{
 		GameManager.Instance.counter = 0;
-		GameManager.Instance.check24 = false;
-		GameManager.Instance.check23 = false;
-		GameManager.Instance.check25 = false;
+		GameManager.Instance.crackDrilled = false;
+		GameManager.Instance.crack1Drilled = false;
+		GameManager.Instance.crack2Drilled = false;
 	}
 
 	void Update () 
@@ -38,23 +38,23 @@ public class CollisionScript123 : MonoBehaviour
 			Destroy(GameObject.Find("DrillMachine").GetComponent<DDrag>());
 			Destroy(GameObject.Find("Crack1").GetComponent<BoxCollider2D>());
 			iTween.Stop(GameObject.Find("DrillMachine"));
-			GameManager.Instance.check23 = true;
+			GameManager.Instance.crack1Drilled = true;
 			iTween.Stop(GameObject.Find ("Arrow2"));
 			GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			GameObject.Find("Arrow2").transform.localScale = new Vector3(0,0,0);
 			GameObject.Find("DrillMachine").transform.localPosition = new Vector2(2.360605f , -0.1825588f);
 
-			if(GameManager.Instance.i_selectedChar == 2)
+			if(GameManager.Instance.selectedPool == 2)
 			{
 				GameObject.Find("Repair_pool2").GetComponent<Repair_pool2>().drillpath();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 1)
+			if(GameManager.Instance.selectedPool == 1)
 			{
 				GameObject.Find("Repair_pool1").GetComponent<Repair_pool1>().drillpath();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 3)
+			if(GameManager.Instance.selectedPool == 3)
 			{
 				GameObject.Find("Arrow2").transform.localScale = new Vector3(0,0,0);
 				GameObject.Find("Repair_pool4").GetComponent<Repair_pool4>().drillpath();
@@ -67,23 +67,23 @@ public class CollisionScript123 : MonoBehaviour
 			Destroy(GameObject.Find("Crack").GetComponent<BoxCollider2D>());
 			iTween.Stop(GameObject.Find("DrillMachine"));
 
-			GameManager.Instance.check24 = true;
+			GameManager.Instance.crackDrilled = true;
 			iTween.Stop(GameObject.Find ("Arrow3"));
 			GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			GameObject.Find("Arrow3").transform.localScale = new Vector3(0,0,0);
 			GameObject.Find("DrillMachine").transform.localPosition = new Vector2(-1.238977f , -0.3831888f);
 
-			if(GameManager.Instance.i_selectedChar == 2)
+			if(GameManager.Instance.selectedPool == 2)
 			{
 				GameObject.Find("Repair_pool2").GetComponent<Repair_pool2>().drillpath1();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 1)
+			if(GameManager.Instance.selectedPool == 1)
 			{
 				GameObject.Find("Repair_pool1").GetComponent<Repair_pool1>().drillpath1();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 3)
+			if(GameManager.Instance.selectedPool == 3)
 			{
 				GameObject.Find("Arrow3").transform.localScale = new Vector3(0,0,0);
 				GameObject.Find("Repair_pool4").GetComponent<Repair_pool4>().drillpath1();
@@ -95,23 +95,23 @@ public class CollisionScript123 : MonoBehaviour
 			Destroy(GameObject.Find("DrillMachine").GetComponent<DDrag>());
 			Destroy(GameObject.Find("Crack2").GetComponent<BoxCollider2D>());
 			iTween.Stop(GameObject.Find("DrillMachine"));
-			GameManager.Instance.check25 = true;
+			GameManager.Instance.crack2Drilled = true;
 			iTween.Stop(GameObject.Find ("Arrow4"));
 			GameObject.Find("Arrow4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			GameObject.Find("Arrow4").transform.localScale = new Vector3(0,0,0);
 			GameObject.Find("DrillMachine").transform.localPosition = new Vector2( 0.136282f , -1.220276f);
 
-			if(GameManager.Instance.i_selectedChar == 1)
+			if(GameManager.Instance.selectedPool == 1)
 			{
 				GameObject.Find("Repair_pool1").GetComponent<Repair_pool1>().drillpath2();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 2)
+			if(GameManager.Instance.selectedPool == 2)
 			{
 				GameObject.Find("Repair_pool2").GetComponent<Repair_pool2>().drillpath2();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 3)
+			if(GameManager.Instance.selectedPool == 3)
 			{
 				GameObject.Find("Arrow2").transform.localScale = new Vector3(0,0,0);
 				GameObject.Find("Arrow4").transform.localScale = new Vector3(0,0,0);
@@ -138,17 +138,17 @@ public class CollisionScript123 : MonoBehaviour
 		{
 			iTween.MoveTo(GameObject.Find("Basket"), iTween.Hash("x", 9.0f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", .2f));
 
-			if(GameManager.Instance.i_selectedChar == 1)
+			if(GameManager.Instance.selectedPool == 1)
 			{
 				GameObject.Find("Repair_pool1").GetComponent<Repair_pool1>().nextbtnss();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 2)
+			if(GameManager.Instance.selectedPool == 2)
 			{
 				GameObject.Find("Repair_pool2").GetComponent<Repair_pool2>().nextbtnss();
 			}
 
-			if(GameManager.Instance.i_selectedChar == 3)
+			if(GameManager.Instance.selectedPool == 3)
 			{
 				GameObject.Find("Repair_pool3").GetComponent<Repair_pool3>().nextbtnss();
 			}

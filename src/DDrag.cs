@@ -381,9 +381,9 @@ public class DDrag : MonoBehaviour {
 							if (curPosition.y < GameObject.Find ("Rect12").renderer.bounds.max.y) {
 								
 								// This runs on every drag frame the Wiper spends inside Rect12.
-								// check27 is set and wiperfuunction is called again on each of
+								// wiperReachedWater is set and wiperfuunction is called again on each of
 								// those frames, not once per entry.
-								GameManager.Instance.check27 = true;
+								GameManager.Instance.wiperReachedWater = true;
 								iTween.Stop(GameObject.Find ("Wiper"));
 								GameObject.Find ("Repair_pool1").GetComponent<Repair_pool1>().wiperfuunction();
 							}
@@ -394,16 +394,16 @@ public class DDrag : MonoBehaviour {
 			
 			if (gameObject.transform.name == "Towel") {
                 
-				// Only the first completion flips check5, so later frames inside Rect13 skip the
+				// Only the first completion flips mudCleared, so later frames inside Rect13 skip the
 				// whole fade.
 				if (curPosition.x > GameObject.Find ("Rect13").renderer.bounds.min.x) {
 					if (curPosition.x < GameObject.Find ("Rect13").renderer.bounds.max.x) {
 						if (curPosition.y > GameObject.Find ("Rect13").renderer.bounds.min.y) {
-							// check5 gates this area. The completion branch sets it to true, so
+							// mudCleared gates this area. The completion branch sets it to true, so
 							// after the first finish this area is skipped. GameManager.Instance is
-							// shared, so check5 has to be false when the scene starts for the
+							// shared, so mudCleared has to be false when the scene starts for the
 							// towel to work here at all.
-							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.check5 == false) {
+							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.mudCleared == false) {
                             
                             
 								iTween.Stop (GameObject.Find ("Towel"));
@@ -434,7 +434,7 @@ public class DDrag : MonoBehaviour {
 									// Towel. The scene's Repair_pool is called last, once the
 									// sprite and arrow are already in their final state.
 									GameObject.Find ("rubSound").audio.Stop();
-									GameManager.Instance.check5 = true;
+									GameManager.Instance.mudCleared = true;
 									GameObject.Find ("Mud").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 									
 									GameObject.Destroy (GameObject.Find ("Arrow1").AddComponent<DownArrowEffect>());
@@ -568,7 +568,7 @@ public class DDrag : MonoBehaviour {
 						if (curPosition.y > GameObject.Find ("Rect12").renderer.bounds.min.y) {
 							if (curPosition.y < GameObject.Find ("Rect12").renderer.bounds.max.y) {
 								
-								GameManager.Instance.check27 = true;
+								GameManager.Instance.wiperReachedWater = true;
 								iTween.Stop(GameObject.Find ("Wiper"));
 								GameObject.Find ("Repair_pool2").GetComponent<Repair_pool2>().wiperfuunction();
 							}
@@ -582,7 +582,7 @@ public class DDrag : MonoBehaviour {
 				if (curPosition.x > GameObject.Find ("Rect13").renderer.bounds.min.x) {
 					if (curPosition.x < GameObject.Find ("Rect13").renderer.bounds.max.x) {
 						if (curPosition.y > GameObject.Find ("Rect13").renderer.bounds.min.y) {
-							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.check5 == false) {
+							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.mudCleared == false) {
                             
                             
 								iTween.Stop (GameObject.Find ("Towel"));
@@ -602,7 +602,7 @@ public class DDrag : MonoBehaviour {
 									
 									
 									GameObject.Find ("rubSound").audio.Stop();
-									GameManager.Instance.check5 = true;
+									GameManager.Instance.mudCleared = true;
 									GameObject.Find ("Mud").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
                                 
 									GameObject.Destroy (GameObject.Find ("Arrow1").AddComponent<DownArrowEffect>());
@@ -712,7 +712,7 @@ public class DDrag : MonoBehaviour {
 						if (curPosition.y > GameObject.Find ("Rect12").renderer.bounds.min.y) {
 							if (curPosition.y < GameObject.Find ("Rect12").renderer.bounds.max.y) {
 								
-								GameManager.Instance.check27 = true;
+								GameManager.Instance.wiperReachedWater = true;
 								iTween.Stop(GameObject.Find ("Wiper"));
 								GameObject.Find ("Repair_pool3").GetComponent<Repair_pool3>().wiperfuunction();
 							}
@@ -727,7 +727,7 @@ public class DDrag : MonoBehaviour {
 				if (curPosition.x > GameObject.Find ("Rect13").renderer.bounds.min.x) {
 					if (curPosition.x < GameObject.Find ("Rect13").renderer.bounds.max.x) {
 						if (curPosition.y > GameObject.Find ("Rect13").renderer.bounds.min.y) {
-							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.check5 == false) {
+							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.mudCleared == false) {
                             
                             
 								iTween.Stop (GameObject.Find ("Towel"));
@@ -746,7 +746,7 @@ public class DDrag : MonoBehaviour {
 									
 									
 									GameObject.Find ("rubSound").audio.Stop();
-									GameManager.Instance.check5 = true;
+									GameManager.Instance.mudCleared = true;
 									GameObject.Find ("Mud").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
                                 
 									GameObject.Destroy (GameObject.Find ("Arrow1").AddComponent<DownArrowEffect>());
@@ -865,9 +865,9 @@ public class DDrag : MonoBehaviour {
 						if (curPosition.y > GameObject.Find ("Rect12").renderer.bounds.min.y) {
 							if (curPosition.y < GameObject.Find ("Rect12").renderer.bounds.max.y) {
 								
-								// In this scene the Wiper area only sets check27 and stops the
+								// In this scene the Wiper area only sets wiperReachedWater and stops the
 								// Wiper's tween. No Repair_pool method is called from here.
-								GameManager.Instance.check27 = true;
+								GameManager.Instance.wiperReachedWater = true;
 								
 								iTween.Stop(GameObject.Find ("Wiper"));
 								
@@ -882,7 +882,7 @@ public class DDrag : MonoBehaviour {
 				if (curPosition.x > GameObject.Find ("Rect13").renderer.bounds.min.x) {
 					if (curPosition.x < GameObject.Find ("Rect13").renderer.bounds.max.x) {
 						if (curPosition.y > GameObject.Find ("Rect13").renderer.bounds.min.y) {
-							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.check5 == false) {
+							if (curPosition.y < GameObject.Find ("Rect13").renderer.bounds.max.y && GameManager.Instance.mudCleared == false) {
                             
                             
 								iTween.Stop (GameObject.Find ("Towel"));
@@ -902,7 +902,7 @@ public class DDrag : MonoBehaviour {
 									
 									
 									GameObject.Find ("rubSound").audio.Stop();
-									GameManager.Instance.check5 = true;
+									GameManager.Instance.mudCleared = true;
 									GameObject.Find ("Mud").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
                                 
 									GameObject.Destroy (GameObject.Find ("Arrow1").AddComponent<DownArrowEffect>());

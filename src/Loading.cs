@@ -13,13 +13,13 @@ public class Loading : MonoBehaviour
 	}
 	void nextscene()
 	{
-		if (GameManager.Instance.i_selectedChar == 1) {
+		if (GameManager.Instance.selectedPool == 1) {
 			StartCoroutine(delays());
 		}
-		if (GameManager.Instance.i_selectedChar == 2) {
+		if (GameManager.Instance.selectedPool == 2) {
 			StartCoroutine(delays1());
 		}
-		if (GameManager.Instance.i_selectedChar == 3) {
+		if (GameManager.Instance.selectedPool == 3) {
 			StartCoroutine(delays2());
 		}
 	}

@@ -16,7 +16,7 @@ public class Repair_pool1: MonoBehaviour {
 	void Start () {
 		Wiperparticles.particleSystem.renderer.sortingOrder = 200;
 		StartCoroutine (particles ());
-				GameManager.Instance.i_selectedChar=1;
+				GameManager.Instance.selectedPool=1;
 		GameObject.Find ("Brushparticles").particleSystem.renderer.sortingOrder = 55;
 		iTween.MoveTo(Btn1, iTween.Hash("x", -3.988224f,"y", 0.8f,"time", 1.0f,"easetype", iTween.EaseType.easeOutBounce,"delay", 0.3f));
 		iTween.MoveTo(Btn2, iTween.Hash("x", -3.988224f,"y", -0.67f,"time", 1.0f,"easetype", iTween.EaseType.easeOutBounce,"delay", .7f));
@@ -39,7 +39,7 @@ public class Repair_pool1: MonoBehaviour {
 		GameManager.Instance.check2 = false;
 		GameManager.Instance.check3 = false;
 		GameManager.Instance.check4 = false;
-		GameManager.Instance.check5 = false;
+		GameManager.Instance.mudCleared = false;
 		GameManager.Instance.check6 = false;
 		GameManager.Instance.check7 = false;
 		GameManager.Instance.check8 = false;
@@ -57,11 +57,11 @@ public class Repair_pool1: MonoBehaviour {
 		GameManager.Instance.check20 = false;
 		GameManager.Instance.check21 = false;
 		GameManager.Instance.check22 = false;
-		GameManager.Instance.check23 = false;
-		GameManager.Instance.check24 = false;
-		GameManager.Instance.check25 = false;
+		GameManager.Instance.crack1Drilled = false;
+		GameManager.Instance.crackDrilled = false;
+		GameManager.Instance.crack2Drilled = false;
 		GameManager.Instance.check26 = false;
-		GameManager.Instance.check27 = false;
+		GameManager.Instance.wiperReachedWater = false;
 		GameManager.Instance.check28 = false;
 		GameManager.Instance.check29 = false;
 		counter = 0;
@@ -300,7 +300,7 @@ public class Repair_pool1: MonoBehaviour {
 		GameObject.Find("DrillMachine").AddComponent<ScaleBtnEffect12>();
 		
 		GameObject.Find("DrillMachine").AddComponent<DDrag>();
-		if(GameManager.Instance.check23&&GameManager.Instance.check24&&GameManager.Instance.check25)
+		if(GameManager.Instance.crack1Drilled&&GameManager.Instance.crackDrilled&&GameManager.Instance.crack2Drilled)
 		{
 			iTween.Stop(GameObject.Find("DrillMachine")); 
 			Destroy(GameObject.Find("DrillMachine").GetComponent<DDrag>());
@@ -341,7 +341,7 @@ public class Repair_pool1: MonoBehaviour {
 		GameObject.Find("DrillMachine").AddComponent<ScaleBtnEffect12>();
 		
 		GameObject.Find("DrillMachine").AddComponent<DDrag>();
-		if(GameManager.Instance.check23&&GameManager.Instance.check24&&GameManager.Instance.check25)
+		if(GameManager.Instance.crack1Drilled&&GameManager.Instance.crackDrilled&&GameManager.Instance.crack2Drilled)
 		{
 			iTween.Stop(GameObject.Find("DrillMachine")); 
 			Destroy(GameObject.Find("DrillMachine").GetComponent<DDrag>());
@@ -369,7 +369,7 @@ public class Repair_pool1: MonoBehaviour {
 		GameObject.Find("DrillMachine").AddComponent<ScaleBtnEffect12>();
 		
 		GameObject.Find("DrillMachine").AddComponent<DDrag>();
-		if(GameManager.Instance.check23&&GameManager.Instance.check24&&GameManager.Instance.check25)
+		if(GameManager.Instance.crack1Drilled&&GameManager.Instance.crackDrilled&&GameManager.Instance.crack2Drilled)
 		{
 			iTween.Stop(GameObject.Find("DrillMachine")); 
 			Destroy(GameObject.Find("DrillMachine").GetComponent<DDrag>());

@@ -8,7 +8,7 @@ public class Repair_pool2 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		counter = 0;
-		GameManager.Instance.i_selectedChar = 2;
+		GameManager.Instance.selectedPool = 2;
 		GameObject.Find ("Brushparticles").particleSystem.renderer.sortingOrder = 55;
 
 		Wiperparticles.particleSystem.renderer.sortingOrder=200;
@@ -32,7 +32,7 @@ public class Repair_pool2 : MonoBehaviour {
 		GameManager.Instance.check2 = false;
 		GameManager.Instance.check3 = false;
 		GameManager.Instance.check4 = false;
-		GameManager.Instance.check5 = false;
+		GameManager.Instance.mudCleared = false;
 		GameManager.Instance.check6 = false;
 		GameManager.Instance.check7 = false;
 		GameManager.Instance.check8 = false;
@@ -50,11 +50,11 @@ public class Repair_pool2 : MonoBehaviour {
 		GameManager.Instance.check20 = false;
 		GameManager.Instance.check21 = false;
 		GameManager.Instance.check22 = false;
-		GameManager.Instance.check23 = false;
-		GameManager.Instance.check24 = false;
-		GameManager.Instance.check25 = false;
+		GameManager.Instance.crack1Drilled = false;
+		GameManager.Instance.crackDrilled = false;
+		GameManager.Instance.crack2Drilled = false;
 		GameManager.Instance.check26 = false;
-		GameManager.Instance.check27 = false;
+		GameManager.Instance.wiperReachedWater = false;
 		GameManager.Instance.check28 = false;
 		GameManager.Instance.check29 = false;
 	}
@@ -241,7 +241,7 @@ public class Repair_pool2 : MonoBehaviour {
 		GameObject.Find ("DrillMachine").transform.localPosition = new Vector2(1.58f,-0.1825588f);
 		GameObject.Find ("DrillMachine").AddComponent<ScaleBtnEffect12>();
 		GameObject.Find ("DrillMachine").AddComponent<DDrag>();
-		if(GameManager.Instance.check23==true && GameManager.Instance.check24==true && GameManager.Instance.check25==true){
+		if(GameManager.Instance.crack1Drilled==true && GameManager.Instance.crackDrilled==true && GameManager.Instance.crack2Drilled==true){
 			iTween.Stop (GameObject.Find ("DrillMachine"));
 			Destroy (GameObject.Find ("DrillMachine").GetComponent<DDrag>());
 			iTween.MoveTo (GameObject.Find ("DrillMachine"),iTween.Hash ("x",9.58f,"time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.2f,"oncomplete","playparticless","oncompletetarget",gameObject));
@@ -269,7 +269,7 @@ public class Repair_pool2 : MonoBehaviour {
 		GameObject.Find ("DrillMachine").transform.localPosition = new Vector2(1.58f,-0.1825588f);
 		GameObject.Find ("DrillMachine").AddComponent<ScaleBtnEffect12>();
 		GameObject.Find ("DrillMachine").AddComponent<DDrag>();
-		if(GameManager.Instance.check23==true && GameManager.Instance.check24==true && GameManager.Instance.check25==true){
+		if(GameManager.Instance.crack1Drilled==true && GameManager.Instance.crackDrilled==true && GameManager.Instance.crack2Drilled==true){
 			iTween.Stop (GameObject.Find ("DrillMachine"));
 			Destroy (GameObject.Find ("DrillMachine").GetComponent<DDrag>());
 			iTween.MoveTo (GameObject.Find ("DrillMachine"),iTween.Hash ("x",9.58f,"time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.2f,"oncomplete","playparticless","oncompletetarget",gameObject));
@@ -292,7 +292,7 @@ public class Repair_pool2 : MonoBehaviour {
 		GameObject.Find ("DrillMachine").transform.localPosition = new Vector2(1.58f,-0.1825588f);
 		GameObject.Find ("DrillMachine").AddComponent<ScaleBtnEffect12>();
 		GameObject.Find ("DrillMachine").AddComponent<DDrag>();
-		if(GameManager.Instance.check23==true && GameManager.Instance.check24==true && GameManager.Instance.check25==true){
+		if(GameManager.Instance.crack1Drilled==true && GameManager.Instance.crackDrilled==true && GameManager.Instance.crack2Drilled==true){
 			iTween.Stop (GameObject.Find ("DrillMachine"));
 			Destroy (GameObject.Find ("DrillMachine").GetComponent<DDrag>());
 			iTween.MoveTo (GameObject.Find ("DrillMachine"),iTween.Hash ("x",9.58f,"time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.2f,"oncomplete","playparticless","oncompletetarget",gameObject));

@@ -32,7 +32,7 @@ public class Repair_pool3 : MonoBehaviour {
 	
 	void Start () {
 		counter = 0;
-		GameManager.Instance.i_selectedChar = 3;
+		GameManager.Instance.selectedPool = 3;
 		GameObject.Find ("Brushparticles").particleSystem.renderer.sortingOrder=55;
 		Wiperparticles.particleSystem.renderer.sortingOrder=200;
 		StartCoroutine(particles());	
@@ -56,7 +56,7 @@ public class Repair_pool3 : MonoBehaviour {
 		GameManager.Instance.check2= false;
 		GameManager.Instance.check3= false;
 		GameManager.Instance.check4= false;
-		GameManager.Instance.check5= false;
+		GameManager.Instance.mudCleared= false;
 		GameManager.Instance.check6= false;
 		GameManager.Instance.check7= false;
 		GameManager.Instance.check8= false;
@@ -74,11 +74,11 @@ public class Repair_pool3 : MonoBehaviour {
 		GameManager.Instance.check20= false;
 		GameManager.Instance.check21= false;
 		GameManager.Instance.check22= false;
-		GameManager.Instance.check23= false;
-		GameManager.Instance.check24= false;
-		GameManager.Instance.check25= false;
+		GameManager.Instance.crack1Drilled= false;
+		GameManager.Instance.crackDrilled= false;
+		GameManager.Instance.crack2Drilled= false;
 		GameManager.Instance.check26= false;
-		GameManager.Instance.check27= false;
+		GameManager.Instance.wiperReachedWater= false;
 		GameManager.Instance.check28= false;
 		GameManager.Instance.check29= false;
 	}

@@ -125,20 +125,20 @@ public class Selection_Scene : MonoBehaviour
 	void Pool1Action()
 	{
 		Nextscene.audio.Play();
-		// Character ids run from 1 to 3, matching the pool numbers.
-		GameManager.Instance.i_selectedChar = 1;
+		// Pool ids run from 1 to 3.
+		GameManager.Instance.selectedPool = 1;
 		StartCoroutine(delays());
 	}
 
 	void Pool2Action()
 	{
-		GameManager.Instance.i_selectedChar = 2;
+		GameManager.Instance.selectedPool = 2;
 		Nextscene.audio.Play();
 		StartCoroutine(delays());
 	}
 	void Pool3Action()
 	{
-		GameManager.Instance.i_selectedChar = 3;
+		GameManager.Instance.selectedPool = 3;
 		Nextscene.audio.Play();
 		StartCoroutine(delays());
 	}

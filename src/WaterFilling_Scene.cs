@@ -31,17 +31,17 @@ public class WaterFilling_Scene : MonoBehaviour {
 		counter = 0;
 		ShowAds.Instance.ShowLeadboltAlert ();
 
-		// Only the pool for i_selectedChar 1, 2 or 3 is scaled up. Note that 2 maps to Pool2 and 3
+		// Only the pool for selectedPool 1, 2 or 3 is scaled up. Note that 2 maps to Pool2 and 3
 		// maps to Pool1. Any other value shows no pool.
-		if(GameManager.Instance.i_selectedChar==1)
+		if(GameManager.Instance.selectedPool==1)
 		{
 			GameObject.Find("Pool").transform.localScale=new Vector3(1f,1f,1f);
 		}
-		if(GameManager.Instance.i_selectedChar==2)
+		if(GameManager.Instance.selectedPool==2)
 		{
 			GameObject.Find("Pool2").transform.localScale=new Vector3(1f,1f,1f);
 		}
-		if(GameManager.Instance.i_selectedChar==3)
+		if(GameManager.Instance.selectedPool==3)
 		{
 			GameObject.Find("Pool1").transform.localScale=new Vector3(1f,1f,1f);
 		}
@@ -55,9 +55,9 @@ public class WaterFilling_Scene : MonoBehaviour {
 		iTween.MoveTo(Btn3,iTween.Hash("x",-3.988224f,"y",-2.18f,"time",1f,"easetype",iTween.EaseType.easeInOutSine,"delay",1.1f,"oncomplete","addeffect","oncompletetarget",this.gameObject));
 		
 
-		GameManager.Instance.check23=false;
-		GameManager.Instance.check24=false;
-		GameManager.Instance.check25=false;
+		GameManager.Instance.crack1Drilled=false;
+		GameManager.Instance.crackDrilled=false;
+		GameManager.Instance.crack2Drilled=false;
 
 	}
 	
@@ -137,18 +137,18 @@ public class WaterFilling_Scene : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(0.6f);
 
-		if(GameManager.Instance.i_selectedChar==1)
+		if(GameManager.Instance.selectedPool==1)
 		{
 			iTween.ScaleTo (GameObject.Find ("Water3"), iTween.Hash ("x", gameObject.transform.localScale.x + 0.1f, "y", gameObject.transform.localScale.y + 0.1f, "time", 5.9f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none));
 			iTween.ScaleTo (GameObject.Find ("Water"), iTween.Hash ("x", gameObject.transform.localScale.x + 0.1f, "y", gameObject.transform.localScale.y + 0.1f, "time", 5.9f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none));
 			Invoke ("stop", 4f);
 		}
-		if(GameManager.Instance.i_selectedChar==2)
+		if(GameManager.Instance.selectedPool==2)
 		{
 			iTween.ScaleTo (GameObject.Find ("waterp1"), iTween.Hash ("x", gameObject.transform.localScale.x + 0.1f, "y", gameObject.transform.localScale.y + 0.1f, "time", 5.9f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none));
 			Invoke ("stop", 4f);
 		}
-		if(GameManager.Instance.i_selectedChar==3)
+		if(GameManager.Instance.selectedPool==3)
 		{
 			iTween.ScaleTo (GameObject.Find ("waterp"), iTween.Hash ("x", gameObject.transform.localScale.x + 0.1f, "y", gameObject.transform.localScale.y + 0.1f, "time", 5.9f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none));
 			Invoke ("stop", 4f);
@@ -171,7 +171,7 @@ public class WaterFilling_Scene : MonoBehaviour {
 		GameObject.Find("showersound").audio.Stop();
 
 
-		if(GameManager.Instance.i_selectedChar==1)
+		if(GameManager.Instance.selectedPool==1)
 		{
 		GameObject.Find("Water").transform.localScale=new Vector3(0.95f,0.99f,0.99f);
 		GameObject.Find("Water3").transform.localScale=new Vector3(0.95f,0.99f,0.99f);
@@ -214,25 +214,25 @@ public class WaterFilling_Scene : MonoBehaviour {
 		GameObject.Find("Starsparticles").particleSystem.Play();
 
 		b1.transform.localScale=new Vector3(0.8f,0.8f,0.8f);
-		// Jeans_Count1 cycles through 1 to 4, with 4 wrapping back to 1.
-		if(GameManager.Instance.Jeans_Count1==4)
+		// selectedFountain cycles through 1 to 4, with 4 wrapping back to 1.
+		if(GameManager.Instance.selectedFountain==4)
 		{
-			GameManager.Instance.Jeans_Count1=1;
+			GameManager.Instance.selectedFountain=1;
 		}
 		else
 		{
-			GameManager.Instance.Jeans_Count1=GameManager.Instance.Jeans_Count1+1;
+			GameManager.Instance.selectedFountain=GameManager.Instance.selectedFountain+1;
 		}
 		
 		
 		
 		GameObject.Find("Fountain1").transform.localScale=new Vector3(1.3f,1.3f,1.3f);
 		
-		Debug.Log(""+GameManager.Instance.Jeans_Count1);
+		Debug.Log(""+GameManager.Instance.selectedFountain);
 		
 		// This builds sprite names repair-01 to repair-04, and each name must exist in the
 		// fountain's collection.
-		GameObject.Find("Fountain1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find ("Fountain1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName ("repair-0"+GameManager.Instance.Jeans_Count1));
+		GameObject.Find("Fountain1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find ("Fountain1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName ("repair-0"+GameManager.Instance.selectedFountain));
 		iTween.MoveTo(GameObject.Find("next_Button"),iTween.Hash("x",2.77f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"delay",0.2f));
 
 	

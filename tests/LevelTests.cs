@@ -49,7 +49,7 @@ public class LevelTests : Play
 		Assert.False(On("Back"));
 		Run("click Next", "wait 2.5", "click Pool2", "wait 0.6");
 		Assert.Equal(9, Application.loadedLevel);
-		Assert.Equal(2, GameManager.Instance.i_selectedChar);
+		Assert.Equal(2, GameManager.Instance.selectedPool);
 		Run("load 4", "click Back_button", "wait 0.1");
 		Assert.Equal(0, Application.loadedLevel);
 	}
@@ -88,7 +88,7 @@ public class LevelTests : Play
 		Assert.Equal(1, Scale("Pool").x);
 		Assert.Equal(0.95f, Scale("Water3").x, 3);
 		Assert.Equal(0.95f, Scale("Water").x, 3);
-		GameManager.Instance.Jeans_Count1 = 3;
+		GameManager.Instance.selectedFountain = 3;
 		Run("click b2");
 		Assert.Equal(3, Find("Fountain1").GetComponent<tk2dSprite>().spriteId);
 		Run("click b2");

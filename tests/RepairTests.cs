@@ -49,7 +49,7 @@ public class RepairTests : Play
 		Garbage(6);
 		Run("click b2", "wait 2", "drag Wiper 0.6 -0.7", "wait 5.5");
 		Assert.Equal(11, Application.loadedLevel);
-		Assert.Equal(3, GameManager.Instance.i_selectedChar);
+		Assert.Equal(3, GameManager.Instance.selectedPool);
 	}
 
 	[Fact]
