@@ -3,7 +3,7 @@ using UnityEngine;
 public class CaptureScrn : MonoBehaviour 
 {
 	private static CaptureScrn instance;
-	private GameObject BtnHome;
+	private GameObject buttons;
     public static CaptureScrn Instance
 	{
 		get
@@ -21,7 +21,7 @@ public class CaptureScrn : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		BtnHome = GameObject.Find ("buttons");
+		buttons = GameObject.Find ("buttons");
 	}
 
 	// Update is called once per frame
@@ -35,12 +35,12 @@ public class CaptureScrn : MonoBehaviour
 	}
 	public void disableButtons()
 	{
-		BtnHome.SetActive (false);
+		buttons.SetActive (false);
 	}
 	public void enableButtons()
 	{
 		Debug.Log ("btn visible");
-		BtnHome.SetActive (true);
+		buttons.SetActive (true);
 	}
 	public void CaptureScreen() 
 	{

@@ -381,11 +381,11 @@ public class DDrag : MonoBehaviour {
 							if (curPosition.y < GameObject.Find ("Rect12").renderer.bounds.max.y) {
 								
 								// This runs on every drag frame the Wiper spends inside Rect12.
-								// wiperReachedWater is set and wiperfuunction is called again on each of
+								// wiperReachedWater is set and wiperfunction is called again on each of
 								// those frames, not once per entry.
 								GameManager.Instance.wiperReachedWater = true;
 								iTween.Stop(GameObject.Find ("Wiper"));
-								GameObject.Find ("Repair_pool1").GetComponent<Repair_pool1>().wiperfuunction();
+								GameObject.Find ("Repair_pool1").GetComponent<Repair_pool1>().wiperfunction();
 							}
 						}
 					}
@@ -570,7 +570,7 @@ public class DDrag : MonoBehaviour {
 								
 								GameManager.Instance.wiperReachedWater = true;
 								iTween.Stop(GameObject.Find ("Wiper"));
-								GameObject.Find ("Repair_pool2").GetComponent<Repair_pool2>().wiperfuunction();
+								GameObject.Find ("Repair_pool2").GetComponent<Repair_pool2>().wiperfunction();
 							}
 						}
 					}
@@ -714,7 +714,7 @@ public class DDrag : MonoBehaviour {
 								
 								GameManager.Instance.wiperReachedWater = true;
 								iTween.Stop(GameObject.Find ("Wiper"));
-								GameObject.Find ("Repair_pool3").GetComponent<Repair_pool3>().wiperfuunction();
+								GameObject.Find ("Repair_pool3").GetComponent<Repair_pool3>().wiperfunction();
 							}
 						}
 					}

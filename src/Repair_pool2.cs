@@ -123,7 +123,7 @@ public class Repair_pool2 : MonoBehaviour {
 		Wiper.AddComponent<DDrag>();
 		Wiper.AddComponent<ScaleBtnEffect12>();
 	}
-	public void wiperfuunction(){
+	public void wiperfunction(){
 		Destroy (Wiper.GetComponent<DDrag> ());
 		iTween.MoveTo (Wiper,iTween.Hash ("x",0.486918f,"y",-0.5439063f,"time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","suckwater","oncompletetarget",gameObject));
 	}
