@@ -37,10 +37,6 @@ public class DDrag : MonoBehaviour {
 		// 2.8). screenPoint is only read in this class, so its z stays at the default 0 and every
 		// conversion uses depth 0 from the camera.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-		
-		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		// Captured before the drag moves anything; OnMouseUp returns the object to this position.
 		setPosOnUP = gameObject.transform.position;
 
@@ -1019,19 +1015,14 @@ public class DDrag : MonoBehaviour {
 	/// <summary>
 	/// Reverses the pickup state for the released tool. It restores ScaleBtnEffect12, hides the
 	/// arrows and removes their DownArrowEffect, and stops the Wiper's swing, its particles and
-	/// showersound. curPosition is computed after the position has already been reset to
-	/// setPosOnUP.
+	/// showersound.
 	/// </summary>
 	void OnMouseUp()
 	{
 		// Every release puts the object back where it was pressed, using the static setPosOnUP.
 		// The field is shared by every DDrag, so it holds the position of whichever tool was
 		// pressed last. With a single pointer, that is the tool being released.
-		gameObject.transform.position=(Vector3)setPosOnUP;
-		
-		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+		gameObject.transform.position=setPosOnUP;
 		
 		if (Application.loadedLevel == 7) {
 			if (gameObject.transform.name == "Garbage") {
